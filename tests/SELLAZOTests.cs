@@ -14,6 +14,12 @@ namespace SELLAZO.Tests
             return new[] { p.X, p.Y, p.Z };
         }
 
+        //wspolrzedne wektora jako tablica
+        private static double[] Wsp(PRIVERIOWektor3D w)
+        {
+            return new[] { w.X, w.Y, w.Z };
+        }
+
         //punkty lancucha zebrane przez foreach
         private static List<PRIVERIOPunkt> Wylicz(PointChain k)
         {
@@ -114,23 +120,23 @@ namespace SELLAZO.Tests
         public void WektoryIPunkty()
         {
             PRIVERIOWektor3D w = new PRIVERIOWektor3D(new PRIVERIOPunkt(1, 1, 1), new PRIVERIOPunkt(4, 5, 13));
-            Assert.Equal(new double[] { 3, 4, 12 }, new[] { w.X, w.Y, w.Z });
+            Assert.Equal(new double[] { 3, 4, 12 }, Wsp(w));
             Assert.Equal(13, w.Dlugosc, 9);
 
             PRIVERIOWektor3D a = new PRIVERIOWektor3D(1, -2, 3).ABS;
-            Assert.Equal(new double[] { 1, 2, 3 }, new[] { a.X, a.Y, a.Z });
+            Assert.Equal(new double[] { 1, 2, 3 }, Wsp(a));
             PRIVERIOWektor3D suma = w + a;
-            Assert.Equal(new double[] { 4, 6, 15 }, new[] { suma.X, suma.Y, suma.Z });
+            Assert.Equal(new double[] { 4, 6, 15 }, Wsp(suma));
             PRIVERIOWektor3D roznica = w - a;
-            Assert.Equal(new double[] { 2, 2, 9 }, new[] { roznica.X, roznica.Y, roznica.Z });
+            Assert.Equal(new double[] { 2, 2, 9 }, Wsp(roznica));
             PRIVERIOWektor3D razy = a * 2;
-            Assert.Equal(new double[] { 2, 4, 6 }, new[] { razy.X, razy.Y, razy.Z });
+            Assert.Equal(new double[] { 2, 4, 6 }, Wsp(razy));
             Assert.Equal(47, w * a);
 
             PRIVERIOWektor3D ox = new PRIVERIOWektor3D(1, 0, 0);
             PRIVERIOWektor3D oy = new PRIVERIOWektor3D(0, 2, 0);
             PRIVERIOWektor3D iloczyn = ox ^ oy;
-            Assert.Equal(new double[] { 0, 0, 2 }, new[] { iloczyn.X, iloczyn.Y, iloczyn.Z });
+            Assert.Equal(new double[] { 0, 0, 2 }, Wsp(iloczyn));
             PRIVERIOWektor3D odwrotny = oy ^ ox;
             Assert.Equal(-2, odwrotny.Z);
             Assert.Equal(Math.PI / 2, ox.Angle(oy), 9);
