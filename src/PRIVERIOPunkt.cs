@@ -284,16 +284,17 @@ namespace SELLAZO
         {
             PRIVERIOPunkt retVal = new PRIVERIOPunkt();
 
-            // The 3D distance is used as the radius, even though the rotation itself is done in
-            // the XY plane around pktObr.
-            PRIVERIOWektor3D wek = new PRIVERIOWektor3D(pktObr.X - this._x, pktObr.Y - this._y, pktObr.Z - this._z);
+            // The rotation is done in the XY plane around pktObr, so only the XY distance is the
+            // radius.
+            PRIVERIOWektor3D wek = new PRIVERIOWektor3D(pktObr.X - this._x, pktObr.Y - this._y, 0);
             double odl = wek.Dlugosc;
             double kierunek = GeometryTools.angle(pktObr.X, pktObr.Y, this._x, this._y);
             // katObr is given in degrees and converted to radians before being added to the
             // current direction.
             kierunek = kierunek + GeometryTools.DegToRad(katObr);
             retVal = GeometryTools.Polar(pktObr, kierunek, odl);
-            // The rotated point never keeps the Id or OPIS of the source point.
+            // The rotated point keeps its own Z, but never the Id or OPIS of the source point.
+            retVal.Z = this._z;
             retVal.Id = "";
             retVal.OPIS = "";
             return retVal;

@@ -109,9 +109,9 @@ namespace SELLAZO
         /// <param name="w">Wektor do tego wyznaczenia kata między nimi.</param>
         public double Angle(PRIVERIOWektor3D w)
         {
-            // The result is in radians, from 0 to π; a zero-length vector gives a division by zero
-            // and the result is NaN.
-            return Math.Acos((this.X * w.X + this.Y * w.Y + this.Z * w.Z) / (this.Dlugosc * w.Dlugosc));
+            // The result is in radians, from 0 to π; the cosine is kept within -1..1 against
+            // rounding, and a zero-length vector gives a division by zero and the result is NaN.
+            return Math.Acos(Math.Max(-1, Math.Min(1, (this.X * w.X + this.Y * w.Y + this.Z * w.Z) / (this.Dlugosc * w.Dlugosc))));
         }
     }
 }

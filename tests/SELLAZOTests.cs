@@ -89,6 +89,10 @@ namespace SELLAZO.Tests
             PRIVERIOPunkt prawo = p.Rotacja(srodek, -90);
             Assert.Equal(1, prawo.X, 9);
             Assert.Equal(-1, prawo.Y, 9);
+
+            //srodek na innej wysokosci: promien liczony w XY, punkt zachowuje swoje Z
+            PRIVERIOPunkt wyzej = new PRIVERIOPunkt(3, 1, 5).Rotacja(srodek, 90);
+            Assert.Equal(new double[] { 1, 3, 5 }, Wsp(wyzej).Select(v => Math.Round(v, 9)));
         }
 
         //== zaokragla do 8 miejsc, komparator porownuje dokladnie
@@ -140,6 +144,7 @@ namespace SELLAZO.Tests
             PRIVERIOWektor3D odwrotny = oy ^ ox;
             Assert.Equal(-2, odwrotny.Z);
             Assert.Equal(Math.PI / 2, ox.Angle(oy), 9);
+            Assert.Equal(0, new PRIVERIOWektor3D(2, 3, 0).Angle(new PRIVERIOWektor3D(4, 6, 0)));
             Assert.True(double.IsNaN(ox.Angle(new PRIVERIOWektor3D())));
 
             PRIVERIOPunkt p = new PRIVERIOPunkt("A", 1, 1, "opis");
