@@ -63,15 +63,15 @@ namespace SELLAZO
             {
                 // Points without alternate ids are filtered out first, so the inner Find never
                 // runs on a null list.
-                List<PRIVERIOPunkt> Listapele = listaPkt.Where(a => a.ListaInnychID != null).ToList();
-                if (Listapele != null)
+                List<PRIVERIOPunkt> punktyZInnymiId = listaPkt.Where(a => a.ListaInnychID != null).ToList();
+                if (punktyZInnymiId != null)
                 {
-                    foreach (var el in Listapele)
+                    foreach (var el in punktyZInnymiId)
                     {
                         // The first point in list order whose alternate ids contain Id wins; a
                         // direct Id match always takes precedence over any alternate id.
-                        var Kaczuch = el.ListaInnychID.Find(a => a == Id);
-                        if (Kaczuch != null)
+                        var znalezioneId = el.ListaInnychID.Find(a => a == Id);
+                        if (znalezioneId != null)
                         {
                             wynik = el;
                             return wynik;
