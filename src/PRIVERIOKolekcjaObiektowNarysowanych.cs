@@ -32,38 +32,32 @@ namespace SELLAZO
                 {
                     case "Polygon":
                         {
-                             Polygon tmpPolygon = (Polygon)el.OBJ;
-                            myCanvas.Children.Remove(tmpPolygon);
+                            myCanvas.Children.Remove((Polygon)el.OBJ);
                             break;
                         }
                     case "Polyline":
                         {
-                            Polyline tmpPl = (Polyline)el.OBJ;
-                            myCanvas.Children.Remove(tmpPl);
+                            myCanvas.Children.Remove((Polyline)el.OBJ);
                             break;
                         }
                     case "Line":
                         {
-                            System.Windows.Shapes.Line tmpLine = (System.Windows.Shapes.Line)el.OBJ;
-                            myCanvas.Children.Remove(tmpLine);
+                            myCanvas.Children.Remove((System.Windows.Shapes.Line)el.OBJ);
                             break;
                         }
                     case "Label":
                         {
-                            System.Windows.Controls.Label tmpLabel = (System.Windows.Controls.Label)el.OBJ;
-                            myCanvas.Children.Remove(tmpLabel);
+                            myCanvas.Children.Remove((System.Windows.Controls.Label)el.OBJ);
                             break;
                         }
                     case "Luk":
                         {
-                            System.Windows.Shapes.Path tmpLuk = (System.Windows.Shapes.Path)el.OBJ;
-                            myCanvas.Children.Remove(tmpLuk);
+                            myCanvas.Children.Remove((System.Windows.Shapes.Path)el.OBJ);
                             break;
                         }
                     case "Circle":
                         {
-                            System.Windows.Shapes.Ellipse tmpEllips = (System.Windows.Shapes.Ellipse)el.OBJ;
-                            myCanvas.Children.Remove(tmpEllips);
+                            myCanvas.Children.Remove((System.Windows.Shapes.Ellipse)el.OBJ);
                             break;
                         }
                 }
@@ -84,8 +78,7 @@ namespace SELLAZO
         public PRIVERIOObiekt FindById(string Id)
         {
             // Returns null when no object has this ID; if ids repeat, the first one added wins.
-            PRIVERIOObiekt wynik = ListaObiektow.Find(x => x.ID == Id);
-            return wynik;
+            return ListaObiektow.Find(x => x.ID == Id);
         }
     }
 }

@@ -282,8 +282,6 @@ namespace SELLAZO
         //obrot punktu wzgledem punktu
         public PRIVERIOPunkt Rotacja(PRIVERIOPunkt pktObr, double katObr)
         {
-            PRIVERIOPunkt retVal = new PRIVERIOPunkt();
-
             // The rotation is done in the XY plane around pktObr, so only the XY distance is the
             // radius.
             PRIVERIOWektor3D wek = new PRIVERIOWektor3D(pktObr.X - this._x, pktObr.Y - this._y, 0);
@@ -292,7 +290,7 @@ namespace SELLAZO
             // katObr is given in degrees and converted to radians before being added to the
             // current direction.
             kierunek = kierunek + GeometryTools.DegToRad(katObr);
-            retVal = GeometryTools.Polar(pktObr, kierunek, odl);
+            PRIVERIOPunkt retVal = GeometryTools.Polar(pktObr, kierunek, odl);
             // The rotated point keeps its own Z, but never the Id or OPIS of the source point.
             retVal.Z = this._z;
             retVal.Id = "";
@@ -370,14 +368,12 @@ namespace SELLAZO
         {
             // The result is a new point with no Id, description or alternate ids, and it is always
             // marked 3D.
-            PRIVERIOPunkt tmp = new PRIVERIOPunkt(p1.X + w1.X,p1.Y + w1.Y,p1.Z + w1.Z);
-            return tmp;
+            return new PRIVERIOPunkt(p1.X + w1.X,p1.Y + w1.Y,p1.Z + w1.Z);
         }
         //odejmowanie
         public static PRIVERIOPunkt operator -(PRIVERIOPunkt p1, PRIVERIOWektor3D w1)
         {
-            PRIVERIOPunkt tmp = new PRIVERIOPunkt(p1.X - w1.X, p1.Y - w1.Y, p1.Z - w1.Z);
-            return tmp;
+            return new PRIVERIOPunkt(p1.X - w1.X, p1.Y - w1.Y, p1.Z - w1.Z);
         }
     }
 }

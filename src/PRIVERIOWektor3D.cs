@@ -74,33 +74,28 @@ namespace SELLAZO
         //Dodawania
         public static PRIVERIOWektor3D operator +(PRIVERIOWektor3D w1, PRIVERIOWektor3D w2)
         {
-            PRIVERIOWektor3D tmp = new PRIVERIOWektor3D(w1.X + w2.X, w1.Y + w2.Y, w1.Z + w2.Z);
-            return tmp;
+            return new PRIVERIOWektor3D(w1.X + w2.X, w1.Y + w2.Y, w1.Z + w2.Z);
         }
         //odejmowania
         public static PRIVERIOWektor3D operator -(PRIVERIOWektor3D w1, PRIVERIOWektor3D w2)
         {
-            PRIVERIOWektor3D tmp = new PRIVERIOWektor3D(w1.X - w2.X, w1.Y - w2.Y, w1.Z - w2.Z);
-            return tmp;
+            return new PRIVERIOWektor3D(w1.X - w2.X, w1.Y - w2.Y, w1.Z - w2.Z);
         }
         //mnozenia przez liczbe
         public static PRIVERIOWektor3D operator *(PRIVERIOWektor3D w1, double val)
         {
-            PRIVERIOWektor3D tmp = new PRIVERIOWektor3D(w1.X * val, w1.Y * val, w1.Z * val);
-            return tmp;
+            return new PRIVERIOWektor3D(w1.X * val, w1.Y * val, w1.Z * val);
         }
         //mnozenia wektorów (iloczyn skalarny)
         public static double operator *(PRIVERIOWektor3D w1, PRIVERIOWektor3D w2)
         {
-            double tmp = (w1.X * w2.X + w1.Y * w2.Y + w1.Z * w2.Z);
-            return tmp;
+            return w1.X * w2.X + w1.Y * w2.Y + w1.Z * w2.Z;
         }
         //mnozenia  wektorów (iloczyn wektorowy)
         public static PRIVERIOWektor3D operator ^(PRIVERIOWektor3D w1, PRIVERIOWektor3D w2)
         {
             // Cross product w1 × w2, for example (1,0,0)^(0,1,0) gives (0,0,1).
-            PRIVERIOWektor3D tmp = new PRIVERIOWektor3D(w1.Y * w2.Z - w1.Z * w2.Y, w1.Z * w2.X - w1.X * w2.Z, w1.X * w2.Y - w1.Y * w2.X);
-            return tmp;
+            return new PRIVERIOWektor3D(w1.Y * w2.Z - w1.Z * w2.Y, w1.Z * w2.X - w1.X * w2.Z, w1.X * w2.Y - w1.Y * w2.X);
         }
 
          /// <summary>

@@ -49,8 +49,7 @@ namespace SELLAZO
         {
             // Returns null when no point has this Id; only the first match is returned if ids
             // repeat.
-            PRIVERIOPunkt wynik = listaPkt.Find(x => x.Id == Id);
-            return wynik;
+            return listaPkt.Find(x => x.Id == Id);
         }
 
         //znajdz punkt po ID Gdy nie znajdziesz to w dodakowej liscie "ListaInnychId"
@@ -73,8 +72,7 @@ namespace SELLAZO
                         var znalezioneId = el.ListaInnychID.Find(a => a == Id);
                         if (znalezioneId != null)
                         {
-                            wynik = el;
-                            return wynik;
+                            return el;
                         }
                     }
                 }
@@ -90,8 +88,7 @@ namespace SELLAZO
             {
                 // Each point is scaled, then shifted by the screen origin, and Z is dropped; for
                 // example X=2.5, mnoznik=10, punktZeroX=100 gives 125.
-                Point tmp = new Point((el.X * mnoznik) + punktZeroX, (el.Y * mnoznik) + punktZeroY);
-                retval.Add(tmp);
+                retval.Add(new Point((el.X * mnoznik) + punktZeroX, (el.Y * mnoznik) + punktZeroY));
             }
             return retval;
         }
