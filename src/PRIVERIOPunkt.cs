@@ -46,7 +46,7 @@ namespace SELLAZO
         {
             get
             {
-                return _x; ;
+                return _x;
             }
             set
             {

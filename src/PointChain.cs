@@ -98,7 +98,7 @@ namespace SELLAZO
         {
             // OrderBy is a stable sort, so points with equal Id keep their relative order; the
             // list is replaced by a new instance rather than sorted in place.
-            listaPkt = listaPkt.OrderBy(x => x.Id).Cast<PRIVERIOPunkt>().ToList();
+            listaPkt = listaPkt.OrderBy(x => x.Id).ToList();
         }
 
         //oblicz punkty na wyliczone kierunki, kat i odleglosc
