@@ -106,7 +106,7 @@ namespace SELLAZO
         {
             // The result is in radians, from 0 to π; the cosine is kept within -1..1 against
             // rounding, and a zero-length vector gives a division by zero and the result is NaN.
-            return Math.Acos(Math.Max(-1, Math.Min(1, (this.X * w.X + this.Y * w.Y + this.Z * w.Z) / (this.Dlugosc * w.Dlugosc))));
+            return Math.Acos(Math.Max(-1, Math.Min(1, (this * w) / (this.Dlugosc * w.Dlugosc))));
         }
     }
 }
